@@ -70,49 +70,49 @@ internal partial class Module1
 	public unsafe static extern void* EncodePointer(void* Ptr);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "LeaveCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "EnterCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("Mf.dll", EntryPoint = "MFGetService", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int MFGetService(IUnknown* p0, _GUID* p1, _GUID* p2, void** p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "SetEvent", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern int SetEvent(void* p0);
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "WaitForSingleObjectEx", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern uint WaitForSingleObjectEx(void* p0, uint p1, int p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "GetLastError", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal static extern uint GetLastError();
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "WaitForSingleObject", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern uint WaitForSingleObject(void* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("Mf.dll", EntryPoint = "MFCreateVideoRendererActivate", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern int MFCreateVideoRendererActivate(HWND__* p0, IMFActivate** p1);
@@ -120,16 +120,16 @@ internal partial class Module1
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("Mf.dll", EntryPoint = "MFCreateAudioRendererActivate", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int MFCreateAudioRendererActivate(IMFActivate** p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("Mf.dll", EntryPoint = "MFCreateTopologyNode", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern int MFCreateTopologyNode(MF_TOPOLOGY_TYPE p0, IMFTopologyNode** p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("Mf.dll", EntryPoint = "MFCreateTopology", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -138,16 +138,16 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFPlat.DLL", EntryPoint = "MFCreateSourceResolver", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int MFCreateSourceResolver(IMFSourceResolver** p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "FormatMessageW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern uint FormatMessageW(uint p0, void* p1, uint p2, uint p3, char* p4, uint p5, sbyte** p6);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("Mf.dll", EntryPoint = "MFCreateMediaSession", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -155,11 +155,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "ResetEvent", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern int ResetEvent(void* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("MSVCR120.dll", EntryPoint = "_wsplitpath_s", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
@@ -167,42 +167,42 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "CreateEventW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern void* CreateEventW(_SECURITY_ATTRIBUTES* p0, int p1, int p2, char* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "CloseHandle", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int CloseHandle(void* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "DeleteCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	internal unsafe static extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "InitializeCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("MSVCR120.dll", EntryPoint = "??3@YAXPAX@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern void delete(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "QueryPerformanceCounter", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int QueryPerformanceCounter(_LARGE_INTEGER* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "timeGetTime", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal static extern uint timeGetTime();
@@ -323,18 +323,18 @@ internal partial class Module1
 	internal static extern uint BASS_GetVersion();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "timeGetDevCaps", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	internal unsafe static extern uint timeGetDevCaps(timecaps_tag* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "timeBeginPeriod", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal static extern uint timeBeginPeriod(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "QueryPerformanceFrequency", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -435,38 +435,38 @@ internal partial class Module1
 	[PreserveSig]
 	internal unsafe static extern int BASS_WASAPI_GetInfo(BASS_WASAPI_INFO* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("ole32.dll", EntryPoint = "CoTaskMemFree", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern void CoTaskMemFree(void* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFPlat.DLL", EntryPoint = "MFCreateWaveFormatExFromMFMediaType", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern int MFCreateWaveFormatExFromMFMediaType(IMFMediaType* p0, tWAVEFORMATEX** p1, uint* p2, uint p3);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFPlat.DLL", EntryPoint = "MFCreateMediaType", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int MFCreateMediaType(IMFMediaType** p0);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFReadWrite.dll", EntryPoint = "MFCreateSourceReaderFromURL", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int MFCreateSourceReaderFromURL(char* p0, IMFAttributes* p1, IMFSourceReader** p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "GetClientRect", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int GetClientRect(HWND__* p0, tagRECT* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "MonitorFromWindow", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern HMONITOR__* MonitorFromWindow(HWND__* p0, uint p1);
@@ -474,28 +474,28 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "GetCurrentThreadId", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern uint GetCurrentThreadId();
 
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("MSVCR120.dll", EntryPoint = "??2@YAPAXI@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void* @new(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("dxva2.dll", EntryPoint = "DXVA2CreateDirect3DDeviceManager9", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int DXVA2CreateDirect3DDeviceManager9(uint* p0, IDirect3DDeviceManager9** p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3d9.dll", EntryPoint = "Direct3DCreate9Ex", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int Direct3DCreate9Ex(uint p0, IDirect3D9Ex** p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXCreateTextureFromFileInMemoryEx", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
@@ -504,17 +504,17 @@ internal partial class Module1
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXCreateTextureFromFileExW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int D3DXCreateTextureFromFileExW(IDirect3DDevice9* p0, char* p1, uint p2, uint p3, uint p4, uint p5, _D3DFORMAT p6, _D3DPOOL p7, uint p8, uint p9, uint p10, _D3DXIMAGE_INFO* p11, tagPALETTEENTRY* p12, IDirect3DTexture9** p13);
 
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXGetImageInfoFromFileW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int D3DXGetImageInfoFromFileW(char* p0, _D3DXIMAGE_INFO* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixTransformation2D", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixTransformation2D(D3DXMATRIX* p0, D3DXVECTOR2* p1, float p2, D3DXVECTOR2* p3, D3DXVECTOR2* p4, float p5, D3DXVECTOR2* p6);
@@ -522,16 +522,16 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixTransformation", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixTransformation(D3DXMATRIX* p0, D3DXVECTOR3* p1, D3DXQUATERNION* p2, D3DXVECTOR3* p3, D3DXVECTOR3* p4, D3DXQUATERNION* p5, D3DXVECTOR3* p6);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixAffineTransformation2D", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixAffineTransformation2D(D3DXMATRIX* p0, float p1, D3DXVECTOR2* p2, float p3, D3DXVECTOR2* p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixAffineTransformation", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -540,10 +540,10 @@ internal partial class Module1
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixPerspectiveOffCenterRH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixPerspectiveOffCenterRH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4, float p5, float p6);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixPerspectiveOffCenterLH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
@@ -551,11 +551,11 @@ internal partial class Module1
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixPerspectiveFovRH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixPerspectiveFovRH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixPerspectiveFovLH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
@@ -564,94 +564,94 @@ internal partial class Module1
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixPerspectiveRH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixPerspectiveRH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixPerspectiveLH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixPerspectiveLH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixOrthoOffCenterRH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixOrthoOffCenterRH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4, float p5, float p6);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixOrthoOffCenterLH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixOrthoOffCenterLH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4, float p5, float p6);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixOrthoRH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixOrthoRH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4);
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixOrthoLH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixOrthoLH(D3DXMATRIX* p0, float p1, float p2, float p3, float p4);
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixLookAtRH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixLookAtRH(D3DXMATRIX* p0, D3DXVECTOR3* p1, D3DXVECTOR3* p2, D3DXVECTOR3* p3);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixLookAtLH", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixLookAtLH(D3DXMATRIX* p0, D3DXVECTOR3* p1, D3DXVECTOR3* p2, D3DXVECTOR3* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixMultiply", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixMultiply(D3DXMATRIX* p0, D3DXMATRIX* p1, D3DXMATRIX* p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixDecompose", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern int D3DXMatrixDecompose(D3DXVECTOR3* p0, D3DXQUATERNION* p1, D3DXVECTOR3* p2, D3DXMATRIX* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXMatrixInverse", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXMATRIX* D3DXMatrixInverse(D3DXMATRIX* p0, float* p1, D3DXMATRIX* p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXQuaternionSquadSetup", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void D3DXQuaternionSquadSetup(D3DXQUATERNION* p0, D3DXQUATERNION* p1, D3DXQUATERNION* p2, D3DXQUATERNION* p3, D3DXQUATERNION* p4, D3DXQUATERNION* p5, D3DXQUATERNION* p6);
 
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXQuaternionSquad", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXQUATERNION* D3DXQuaternionSquad(D3DXQUATERNION* p0, D3DXQUATERNION* p1, D3DXQUATERNION* p2, D3DXQUATERNION* p3, D3DXQUATERNION* p4, float p5);
 
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXQuaternionLn", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXQUATERNION* D3DXQuaternionLn(D3DXQUATERNION* p0, D3DXQUATERNION* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXQuaternionExp", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern D3DXQUATERNION* D3DXQuaternionExp(D3DXQUATERNION* p0, D3DXQUATERNION* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXQuaternionBaryCentric", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -660,22 +660,22 @@ internal partial class Module1
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXQuaternionToAxisAngle", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void D3DXQuaternionToAxisAngle(D3DXQUATERNION* p0, D3DXVECTOR3* p1, float* p2);
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXVec3TransformNormalArray", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern D3DXVECTOR3* D3DXVec3TransformNormalArray(D3DXVECTOR3* p0, uint p1, D3DXVECTOR3* p2, uint p3, D3DXMATRIX* p4, uint p5);
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXVec3TransformCoordArray", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern D3DXVECTOR3* D3DXVec3TransformCoordArray(D3DXVECTOR3* p0, uint p1, D3DXVECTOR3* p2, uint p3, D3DXMATRIX* p4, uint p5);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("d3dx9_43.dll", EntryPoint = "D3DXVec3TransformArray", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -683,11 +683,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "midiInClose", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern uint midiInClose(HMIDIIN__* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "midiInReset", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -695,11 +695,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "midiInStop", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern uint midiInStop(HMIDIIN__* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "midiInStart", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -708,11 +708,11 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "midiInOpen", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern uint midiInOpen(HMIDIIN__** p0, uint p1, uint p2, uint p3, uint p4);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "midiInGetDevCapsW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern uint midiInGetDevCapsW(uint p0, tagMIDIINCAPSW* p1, uint p2);
@@ -720,46 +720,46 @@ internal partial class Module1
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "midiInGetNumDevs", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern uint midiInGetNumDevs();
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "GetModuleHandleW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern HINSTANCE__* GetModuleHandleW(char* p0);
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("DINPUT8.dll", EntryPoint = "DirectInput8Create", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int DirectInput8Create(HINSTANCE__* p0, uint p1, _GUID* p2, void** p3, IUnknown* p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("EVR.dll", EntryPoint = "MFGetStrideForBitmapInfoHeader", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int MFGetStrideForBitmapInfoHeader(uint p0, uint p1, int* p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFPlat.DLL", EntryPoint = "MFUnwrapMediaType", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int MFUnwrapMediaType(IMFMediaType* p0, IMFMediaType** p1);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "ReleaseDC", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int ReleaseDC(HWND__* p0, HDC__* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("GDI32.dll", EntryPoint = "DeleteObject", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int DeleteObject(void* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "FillRect", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
@@ -767,11 +767,11 @@ internal partial class Module1
 
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("GDI32.dll", EntryPoint = "CreateSolidBrush", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HBRUSH__* CreateSolidBrush(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "GetDC", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -780,41 +780,41 @@ internal partial class Module1
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "IsRectEmpty", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int IsRectEmpty(tagRECT* p0);
 
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("EVR.dll", EntryPoint = "MFCreateVideoSampleFromSurface", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int MFCreateVideoSampleFromSurface(IUnknown* p0, IMFSample** p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "Sleep", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal static extern void Sleep(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "DispatchMessageW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern int DispatchMessageW(tagMSG* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "TranslateMessage", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int TranslateMessage(tagMSG* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "PeekMessageW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern int PeekMessageW(tagMSG* p0, HWND__* p1, uint p2, uint p3, uint p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "GetCurrentThread", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern void* GetCurrentThread();
@@ -822,10 +822,10 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "SetThreadPriority", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int SetThreadPriority(void* p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("ole32.dll", EntryPoint = "CoUninitialize", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -833,41 +833,41 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("ole32.dll", EntryPoint = "CoInitializeEx", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern int CoInitializeEx(void* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFPlat.DLL", EntryPoint = "MFShutdown", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal static extern int MFShutdown();
 
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFPlat.DLL", EntryPoint = "MFStartup", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int MFStartup(uint p0, uint p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "MulDiv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int MulDiv(int p0, int p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "SetRectEmpty", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal unsafe static extern int SetRectEmpty(tagRECT* p0);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "IsWindow", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int IsWindow(HWND__* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "EqualRect", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -875,11 +875,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "MsgWaitForMultipleObjects", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	internal unsafe static extern uint MsgWaitForMultipleObjects(uint p0, void** p1, int p2, uint p3, uint p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("MFPlat.DLL", EntryPoint = "MFFrameRateToAverageTimePerFrame", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
@@ -888,23 +888,23 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "GetExitCodeThread", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int GetExitCodeThread(void* p0, uint* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("WINMM.dll", EntryPoint = "timeEndPeriod", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[PreserveSig]
 	internal static extern uint timeEndPeriod(uint p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("USER32.dll", EntryPoint = "PostThreadMessageW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	internal static extern int PostThreadMessageW(uint p0, uint p1, uint p2, int p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("KERNEL32.dll", EntryPoint = "WaitForMultipleObjects", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[PreserveSig]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern uint WaitForMultipleObjects(uint p0, void** p1, int p2, uint p3);
@@ -915,7 +915,7 @@ internal partial class Module1
 	internal unsafe static extern void* _getFiberPtrId();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("MSVCR120.dll", EntryPoint = "_amsg_exit", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void _amsg_exit(int p0);
 
@@ -924,20 +924,20 @@ internal partial class Module1
 	[PreserveSig]
 	internal unsafe static extern void __security_init_cookie();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("MSVCR120.dll", EntryPoint = "_cexit", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("MSVCR120.dll", EntryPoint = "__FrameUnwindFilter", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[PreserveSig]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
 	[PreserveSig]
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("MSVCR120.dll", EntryPoint = "?terminate@@YAXXZ", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void terminate();

@@ -101,9 +101,9 @@ namespace StrokeStyleT
 					if ( this.tチップがHiHatである( kvp.Key ) )
 					{
 						// HiHat系であるので、すべてのサウンドに対して、単に停止を指示する。
-						foreach ( var sd in kvp.Value )
+						foreach ( var sd停止 in kvp.Value )
 						{
-							if ( sd != null ) sd.t停止する();
+							if ( sd停止 != null ) sd停止.t停止する();
 						}
 					}
 				}

@@ -1,0 +1,100 @@
+// Stands in for the Windows, Direct3D, Media Foundation and EVR internals that Module1 calls and
+// no file holds. Each is the least that lets its caller run: the shared device objects are null,
+// the methods do nothing and report success. There is no EVR presenter, scheduler thread, sample
+// pool or Direct3D device behind them.
+internal partial class Module1
+{
+	internal unsafe static _D3DDISPLAYMODE* ec;
+
+	internal unsafe static IDirect3DDevice9Ex* ed;
+
+	internal unsafe static IDirect3DDeviceManager9* ee;
+
+	internal unsafe static IDirect3D9Ex* eg;
+
+	internal unsafe static void* eh;
+
+	internal unsafe static void* ei;
+
+	internal unsafe static void* ej;
+
+	internal unsafe static void nv(void* p0, void* p1, void* p2)
+	{
+	}
+
+	internal unsafe static void op(IDirect3DDevice9* pDevice, IDirect3DTexture9* pTexture, int n透明度0to255, bool b加算合成, float f拡大縮小倍率X, float f拡大縮小倍率Y, int x, int y, float depth, tagRECT* prc画像内の描画領域)
+	{
+	}
+
+	internal unsafe static void mj(FDK.CMediaSessionNative* e)
+	{
+	}
+
+	internal unsafe static void xn(FDK.CustomEVRPresenter* e)
+	{
+	}
+
+	internal unsafe static void oz(FDK.MediaTypeBuilder* e)
+	{
+	}
+
+	internal unsafe static int ql(FDK.VideoTypeBuilder* e, uint* pNumerator, uint* pDenominator)
+	{
+		return 0;
+	}
+
+	internal unsafe static int ou(IMFMediaType* pType, _MFVideoArea* pArea)
+	{
+		return 0;
+	}
+
+	internal unsafe static int vy(void* e, _GUID* riid, void** ppv)
+	{
+		return 0;
+	}
+
+	internal unsafe static void yx(FDK.k* e)
+	{
+	}
+
+	/// <summary>
+	/// There is never a frame to process: clears the sample flag at +252 and reports that more
+	/// input is needed, which ends CustomEVRPresenter_ProcessOutputLoop.
+	/// </summary>
+	internal unsafe static int yf(FDK.CustomEVRPresenter* e)
+	{
+		*(int*)((nint)e + 252) = 0;
+		return -1072861838;
+	}
+
+	internal unsafe static void yd(FDK.CustomEVRPresenter* e)
+	{
+	}
+
+	internal unsafe static int yk(FDK.CustomEVRPresenter* e)
+	{
+		return 0;
+	}
+
+	internal unsafe static void xy(FDK.CustomEVRPresenter* e)
+	{
+	}
+
+	internal unsafe static void aby(FDK.Cサンプルプール* e)
+	{
+	}
+
+	internal unsafe static int abc(FDK.Cスケジューラ* e, int p)
+	{
+		return 0;
+	}
+
+	internal unsafe static uint abk(FDK.Cスケジューラ* e)
+	{
+		return 0;
+	}
+
+	internal unsafe static void abr(FDK.bz* e)
+	{
+	}
+}
