@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
 namespace FDK
@@ -72,6 +73,9 @@ namespace FDK
 			using ( Graphics g = Graphics.FromImage( CDirect3D.tデバイスを取得する( hDevice ).bmpバックバッファ ) )
 			using ( ImageAttributes attr = ( this.n透明度 < 255 ) ? new ImageAttributes() : null )
 			{
+				// 拡大したときに縁が背景と混ざらないよう、補間しない。
+				g.InterpolationMode = InterpolationMode.NearestNeighbor;
+				g.PixelOffsetMode = PixelOffsetMode.Half;
 				// 属性付きの描画は画像全体を変換するので遅い。不透明なら属性を付けない。
 				attr?.SetColorMatrix( new ColorMatrix() { Matrix33 = this.n透明度 / 255f } );
 				g.DrawImage( this.bmp, rc描画先, rc画像内の描画領域.X, rc画像内の描画領域.Y, rc画像内の描画領域.Width, rc画像内の描画領域.Height, GraphicsUnit.Pixel, attr );
