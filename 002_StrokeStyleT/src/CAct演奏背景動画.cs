@@ -4,11 +4,10 @@ using FDK;
 
 namespace StrokeStyleT {
 	/// <summary>
-	/// Draws the song's background video, full screen or as a thumbnail to the right of the lanes.
+	/// Draws the song's background video as a thumbnail to the right of the lanes, or the thumbnail's frame.
 	/// </summary>
 	internal class CAct演奏背景動画 : CActivity {
 		public enum E種別 {
-			全画面,
 			サムネイル,
 			サムネイル枠
 		}

@@ -17,8 +17,8 @@ namespace StrokeStyleT
 		/// </summary>
 		public bool bヒット済
 		{
-			get { return this._bヒット済; }
-			set { this._bヒット済 = value; }
+			get;
+			set;
 		}
 		public bool b未ヒット
 		{
@@ -31,20 +31,13 @@ namespace StrokeStyleT
 		/// </summary>
 		public bool b発声済
 		{
-			get { return this._b発声済; }
-			set { this._b発声済 = value; }
+			get;
+			set;
 		}
 		public bool b未発声
 		{
 			get { return !this.b発声済; }
 			set { this.b発声済 = !value; }
 		}
-
-		#region [ private ]
-		//-----------------
-		private bool _bヒット済 = false;
-		private bool _b発声済 = false;
-		//-----------------
-		#endregion
 	}
 }
