@@ -1,10 +1,13 @@
 // Stands in for the Windows, Direct3D, Media Foundation and EVR internals that Module1 calls and
-// no file holds. Each is the least that lets its caller run: the shared device objects are null,
-// the methods do nothing and report success. There is no EVR presenter, scheduler thread, sample
-// pool or Direct3D device behind them.
+// no file holds. Each is the least that lets its caller run: the shared device objects are null and
+// the display mode is zeroed (no device: refresh rate 0); the methods do nothing and report success,
+// or answer as Windows does for an attribute or interface that is not there. There is no EVR
+// presenter, scheduler thread, sample pool or Direct3D device behind them.
+using System.Runtime.InteropServices;
+
 internal partial class Module1
 {
-	internal unsafe static _D3DDISPLAYMODE* ec;
+	internal unsafe static _D3DDISPLAYMODE* ec = (_D3DDISPLAYMODE*)GCHandle.Alloc(new _D3DDISPLAYMODE[1], GCHandleType.Pinned).AddrOfPinnedObject();
 
 	internal unsafe static IDirect3DDevice9Ex* ed;
 
@@ -38,19 +41,26 @@ internal partial class Module1
 	{
 	}
 
+	/// <summary>
+	/// MF_E_ATTRIBUTENOTFOUND: the media type has no such attribute.
+	/// </summary>
 	internal unsafe static int ql(FDK.VideoTypeBuilder* e, uint* pNumerator, uint* pDenominator)
 	{
-		return 0;
+		return -1072875802;
 	}
 
 	internal unsafe static int ou(IMFMediaType* pType, _MFVideoArea* pArea)
 	{
-		return 0;
+		return -1072875802;
 	}
 
+	/// <summary>
+	/// E_NOINTERFACE, with *ppv set to null as QueryInterface does.
+	/// </summary>
 	internal unsafe static int vy(void* e, _GUID* riid, void** ppv)
 	{
-		return 0;
+		*ppv = null;
+		return -2147467262;
 	}
 
 	internal unsafe static void yx(FDK.k* e)

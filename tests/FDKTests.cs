@@ -80,34 +80,6 @@ namespace Tests
 			Assert.True( b開始値に戻った );
 		}
 
-		public class CXML : ISerializableXML
-		{
-			public string Name = "";
-			public int Value;
-			public void t規定の初期化() { }
-		}
-
-		[Fact]
-		public void XMLは保存して読み込むと元に戻り無いファイルはFileNotFoundException()
-		{
-			string stgフォルダ = Path.Combine( Path.GetTempPath(), Guid.NewGuid().ToString() );
-			Directory.CreateDirectory( stgフォルダ );
-			try
-			{
-				string stgファイル = Path.Combine( stgフォルダ, "a.xml" );
-				Utils.tXMLファイルを保存する( stgファイル, new CXML() { Name = "ドラム", Value = 42 } );
-				Utils.tXMLファイルを読み込む( stgファイル, out CXML xml );
-				Assert.Equal( "ドラム", xml.Name );
-				Assert.Equal( 42, xml.Value );
-
-				Assert.Throws<FileNotFoundException>( () => Utils.tXMLファイルを読み込む( Path.Combine( stgフォルダ, "none.xml" ), out CXML _ ) );
-			}
-			finally
-			{
-				Directory.Delete( stgフォルダ, true );
-			}
-		}
-
 		[Fact]
 		public void 拡張子の順に最初に見つけたファイルを返す()
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -136,6 +137,27 @@ namespace Tests
 			Assert.Equal( new[] { -35, 35, -35 }, eシンバル.Select( ( e ) => dic[ e ][ 0 ].n位置 ) );
 
 			drums.Dispose();
+		}
+
+		[Fact]
+		public void 壊れたXMLファイルは規定値になり警告をログに書く()
+		{
+			string stgConfig = Path.Combine( Folder.stgユーザ個別フォルダ, "Config.xml" );
+			new Config() { PoorRange = 200 }.t保存する( stgConfig );
+			string stg内容 = File.ReadAllText( stgConfig );
+			File.WriteAllText( stgConfig, stg内容.Substring( 0, stg内容.IndexOf( "<PoorRange>" ) + 20 ) );
+			var log = new StringWriter();
+			var listener = new TextWriterTraceListener( log );
+			Trace.Listeners.Add( listener );
+			try
+			{
+				Assert.Equal( new Config().PoorRange, Config.t読み込む( stgConfig ).PoorRange );
+			}
+			finally
+			{
+				Trace.Listeners.Remove( listener );
+			}
+			Assert.Contains( "ファイルの読み込みに失敗しました。規定値を使用します。[$(User)" + Path.DirectorySeparatorChar + "Config.xml]", log.ToString() );
 		}
 
 		public class C辞書を持つクラス

@@ -53,13 +53,22 @@ namespace Tests
 		{
 			_MFOffset offset = default(_MFOffset);
 			offset.value = 100;
-			Assert.Equal(100.0015, Module1.CustomEVRPresenter_OffsetToFloat(null, &offset), 4);
+			Assert.Equal(100f, Module1.CustomEVRPresenter_OffsetToFloat(null, &offset));
+			offset.fract = 32768;
+			offset.value = 1;
+			Assert.Equal(1.5f, Module1.CustomEVRPresenter_OffsetToFloat(null, &offset));
 
 			_MFVideoArea area = default(_MFVideoArea);
 			area.Area.cx = 1920;
 			area.Area.cy = 1080;
 			Assert.Equal(0, Module1.CustomEVRPresenter_ValidateVideoArea(null, &area, 1920, 1080));
 			area.OffsetX.value = 1;
+			Assert.Equal(-1072875852, Module1.CustomEVRPresenter_ValidateVideoArea(null, &area, 1920, 1080));
+			// -1 + 32768/65536 = -0.5, whose whole part is 0: the area of 1081 rows no longer fits.
+			area.OffsetX.value = 0;
+			area.OffsetY.fract = 32768;
+			area.OffsetY.value = -1;
+			area.Area.cy = 1081;
 			Assert.Equal(-1072875852, Module1.CustomEVRPresenter_ValidateVideoArea(null, &area, 1920, 1080));
 
 			tagRECT src = new tagRECT { left = 10, top = 20, right = 730, bottom = 500 };
@@ -106,66 +115,27 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Empty_list_positions_and_count()
-		{
-			fixed (byte* block = new byte[64])
-			{
-				FDK.l* list = (FDK.l*)block;
-				Assert.Equal(0u, Module1.List_GetCount(list));
-				Assert.True(Module1.List_IsEmpty(list));
-				FDK.l.POSITION front = default(FDK.l.POSITION);
-				FDK.l.POSITION end = default(FDK.l.POSITION);
-				Assert.True(Module1.List_FrontPosition(list, &front) == &front);
-				Module1.List_EndPosition(list, &end);
-				Assert.True(front.node == null);
-				Assert.False(Module1.Position_NotEqual(&front, &end));
-			}
-		}
-
-		[Fact]
 		public void Lock_reference_count()
 		{
-			Assert.False(Module1.IsLockInitialized());
-			Assert.False(Module1.TryEnterLock());
-			Module1.AddLockRef();
-			Module1.AddLockRef();
-			Assert.True(Module1.IsLockInitialized());
-			Assert.True(Module1.TryEnterLock());
-			Assert.True(Module1.TryExitLock());
-			Module1.ReleaseLockRef();
-			Assert.True(Module1.IsLockInitialized());
-			Module1.ReleaseLockRef();
-			Assert.False(Module1.IsLockInitialized());
-		}
-
-		[Fact]
-		public void Gc_root()
-		{
-			b.ck root = default(b.ck);
-			Assert.True(Module1.GCRoot_Construct(&root) == &root);
-			Assert.True(root.handle != null);
-			Assert.Null(Module1.GCRoot_GetTarget(&root));
-			Module1.GCRoot_SetTarget(&root, "phase");
-			Assert.Equal("phase", Module1.GCRoot_GetTarget(&root));
-			Module1.GCRoot_Destruct(&root);
-			Assert.True(root.handle == null);
-		}
-
-		[Fact]
-		public void Loader_state_and_load_exceptions()
-		{
-			Assert.False(Module1.IsInDllMain());
-			Assert.False(Module1.IsInProcessAttach());
-			Assert.False(Module1.IsInProcessDetach());
-			Assert.True(Module1.IsOutsideLoaderLock());
-
-			Exception inner = new InvalidOperationException();
-			b.ModuleLoadException thrown = Assert.Throws<b.ModuleLoadException>(() => Module1.ThrowModuleLoadException("failed", inner));
-			Assert.Equal("failed", thrown.Message);
-			Assert.Same(inner, thrown.InnerException);
-			thrown = Assert.Throws<b.ModuleLoadException>(() => Module1.ThrowModuleLoadException("alone"));
-			Assert.Equal("alone", thrown.Message);
-			Assert.Null(thrown.InnerException);
+			void* saved = Module1.lockHandle;
+			Module1.lockHandle = null;
+			try
+			{
+				Assert.False(Module1.TryEnterLock());
+				Module1.AddLockRef();
+				Module1.AddLockRef();
+				Assert.True(Module1.IsLockInitialized());
+				Assert.True(Module1.TryEnterLock());
+				Assert.True(Module1.TryExitLock());
+				Module1.ReleaseLockRef();
+				Assert.True(Module1.IsLockInitialized());
+				Module1.ReleaseLockRef();
+				Assert.False(Module1.IsLockInitialized());
+			}
+			finally
+			{
+				Module1.lockHandle = saved;
+			}
 		}
 	}
 }

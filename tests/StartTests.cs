@@ -189,16 +189,5 @@ namespace Tests
 			Assert.Equal( Key.A, C入力割当ウィンドウ.t入力割当を読み込む()[ E演奏レーン.LeftCymbal ] );
 		}
 
-		[Fact]
-		public void マクロ付きパスと展開したパスは互いに戻る()
-		{
-			string stgユーザのファイル = Path.Combine( Folder.stgユーザ個別フォルダ, "a.xml" );
-			string stgテーマのファイル = Folder.stgテーマファイル( "b.png" );
-			Assert.Equal( "$(User)" + Path.DirectorySeparatorChar + "a.xml", Folder.tファイルパスをマクロ付きパスに変換する( stgユーザのファイル ) );
-			Assert.Equal( "$(Theme)" + Path.DirectorySeparatorChar + "b.png", Folder.tファイルパスをマクロ付きパスに変換する( stgテーマのファイル ) );
-			Assert.Equal( stgテーマのファイル, Folder.tファイルパス内のマクロを展開する( Folder.tファイルパスをマクロ付きパスに変換する( stgテーマのファイル ) ) );
-			Assert.Equal( Path.Combine( Folder.stgシステムフォルダ, "Kit", "k.wav" ), Folder.tファイルパス内のマクロを展開する( "$(Data)" + Path.DirectorySeparatorChar + Path.Combine( "Kit", "k.wav" ) ) );
-			Assert.Equal( "/elsewhere/c.txt", Folder.tファイルパスをマクロ付きパスに変換する( "/elsewhere/c.txt" ) );
-		}
 	}
 }

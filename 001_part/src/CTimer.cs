@@ -4,7 +4,7 @@ using System.Diagnostics;
 namespace FDK
 {
 	/// <summary>
-	/// 生成からの経過時間を計るタイマ。n現在時刻ms は t更新() した時点の値を保持する。
+	/// 生成（または時刻の設定）からの経過時間を計るタイマ。n現在時刻ms は t更新() した時点の値を保持する。
 	/// </summary>
 	public class CTimer : IDisposable
 	{
@@ -13,10 +13,17 @@ namespace FDK
 			MultiMedia
 		}
 
+		/// <summary>
+		/// 設定すると、以後の t更新() はその時刻から数える。
+		/// </summary>
 		public long n現在時刻ms
 		{
-			get;
-			private set;
+			get { return this.n時刻ms; }
+			set
+			{
+				this.n時刻ms = value;
+				this.n基準時刻ms = this.sw.ElapsedMilliseconds - value;
+			}
 		}
 
 		public CTimer( E種別 e種別 )
@@ -24,7 +31,11 @@ namespace FDK
 		}
 		public void t更新()
 		{
-			this.n現在時刻ms = this.sw.ElapsedMilliseconds;
+			this.n時刻ms = this.sw.ElapsedMilliseconds - this.n基準時刻ms;
+		}
+		public void t一時停止()
+		{
+			this.sw.Stop();
 		}
 
 		public void Dispose()
@@ -34,6 +45,8 @@ namespace FDK
 		#region [ private ]
 		//-----------------
 		private readonly Stopwatch sw = Stopwatch.StartNew();
+		private long n時刻ms;
+		private long n基準時刻ms;
 		//-----------------
 		#endregion
 	}

@@ -1552,13 +1552,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Reads the signed 16-bit field at +2 and scales it by 1 + 1/65536 (1.52587890625E-05 is
-	/// 1/65536). Example: 100 gives about 100.0015.
+	/// Adds the signed whole part at +2 to the 16-bit fraction at +0 over 65536 (1.52587890625E-05 is
+	/// 1/65536). Example: a fraction of 32768 with a whole part of 1 gives 1.5.
 	/// </summary>
 	internal unsafe static float CustomEVRPresenter_OffsetToFloat(FDK.CustomEVRPresenter* e, _MFOffset* offset)
 	{
 		double value = *(short*)((nint)offset + 2);
-		return (float)(value * 1.52587890625E-05 + value);
+		return (float)(*(ushort*)offset * 1.52587890625E-05 + value);
 	}
 
 	internal unsafe static int CustomEVRPresenter_ProcessInputNotify(FDK.CustomEVRPresenter* e)
@@ -1684,12 +1684,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int CustomEVRPresenter_ValidateVideoArea(FDK.CustomEVRPresenter* e, _MFVideoArea* area, uint width, uint height)
 	{
-		// The signed whole part of each offset is at +2 and +6. The area size is at +8 and +12.
+		// The fraction of each offset is at +0 and +4, its signed whole part at +2 and +6. The area
+		// size is at +8 and +12.
 		double offsetX = *(short*)((nint)area + 2);
-		if ((int)(float)(offsetX * 1.52587890625E-05 + offsetX) + *(int*)((nint)area + 8) <= (int)width)
+		if ((int)(float)(*(ushort*)area * 1.52587890625E-05 + offsetX) + *(int*)((nint)area + 8) <= (int)width)
 		{
 			double offsetY = *(short*)((nint)area + 6);
-			if ((int)(float)(offsetY * 1.52587890625E-05 + offsetY) + *(int*)((nint)area + 12) <= (int)height)
+			if ((int)(float)(*(ushort*)((nint)area + 4) * 1.52587890625E-05 + offsetY) + *(int*)((nint)area + 12) <= (int)height)
 			{
 				return 0;
 			}

@@ -42,7 +42,6 @@ namespace StrokeStyleT
 				return;
 
 			this.b演奏終了済み = false;
-			this.bBGMが再生された = false;
 
 			this.dicヒットした回数 = new Dictionary<E判定, int>();
 			foreach ( E判定 e判定 in Enum.GetValues( typeof( E判定 ) ) )
@@ -66,14 +65,10 @@ namespace StrokeStyleT
 
 			this.dic入力割当 = C入力割当ウィンドウ.t入力割当を読み込む();
 
-			// 最初の曲を演奏する。
+			// 最初の曲を演奏する。曲がない、またはスコアを読み込めなかったときは、スコアは null 。
 			Global.Song.t曲リストをクリアしConfigに記されているSongListをすべて読み込んでマージする();
-			Global.Song.r現在演奏中の曲 = Global.Song.list曲リスト[ 0 ];
-			Global.Song.r現在演奏中の曲のスコア = Global.Song.tスコアを読み込む( Global.Song.r現在演奏中の曲.ScoreFile );
-
-			// The timer is created on activation, so chip times are measured from activation.
-			Global.tDisposeする<CTimer>( ref Global.SoundTimer );
-			Global.SoundTimer = new CTimer( CTimer.E種別.MultiMedia );
+			Global.Song.r現在演奏中の曲 = ( Global.Song.list曲リスト.Count > 0 ) ? Global.Song.list曲リスト[ 0 ] : null;
+			Global.Song.r現在演奏中の曲のスコア = ( Global.Song.r現在演奏中の曲 != null ) ? Global.Song.tスコアを読み込む( Global.Song.r現在演奏中の曲.ScoreFile ) : null;
 
 			base.On活性化();
 		}
@@ -82,10 +77,23 @@ namespace StrokeStyleT
 			if ( base.b活性化してない )
 				return;
 
-			Global.Song.r現在演奏中のスコアの背景動画 = new CMediaSession();
-			Global.Song.r現在演奏中のスコアの背景動画.t構築する( Global.App.hWindow, Global.Song.str背景動画ファイルパス, false, false );
+			if ( !this.bスコアがない )
+			{
+				Global.Song.r現在演奏中のスコアの背景動画 = new CMediaSession();
+				Global.Song.r現在演奏中のスコアの背景動画.t構築する( Global.App.hWindow, Global.Song.str背景動画ファイルパス, false, false );
+			}
 
 			base.Onリソースの作成();
+		}
+		public override void Onリソースの作成( IntPtr hDevice )
+		{
+			if ( base.b活性化してない )
+				return;
+
+			base.Onリソースの作成( hDevice );
+
+			// Chip time 0 is the first frame after the stage's resources are made.
+			Global.SoundTimer.n現在時刻ms = 0;
 		}
 		public override void Onリソースの解放()
 		{
@@ -93,9 +101,12 @@ namespace StrokeStyleT
 				return;
 
 			// Esc で途中終了した場合も、BGM と動画はここで止まる。
-			if ( Global.Song.r現在演奏中のスコアのBGM.b再生中 ) Global.Song.r現在演奏中のスコアのBGM.t停止する();
-			if ( Global.Song.r現在演奏中のスコアの背景動画.b再生中 ) Global.Song.r現在演奏中のスコアの背景動画.t停止する();
-			Global.tDisposeする<CMediaSession>( ref Global.Song.r現在演奏中のスコアの背景動画 );
+			if ( !this.bスコアがない )
+			{
+				if ( Global.Song.r現在演奏中のスコアのBGM.b再生中 ) Global.Song.r現在演奏中のスコアのBGM.t停止する();
+				if ( Global.Song.r現在演奏中のスコアの背景動画.b再生中 ) Global.Song.r現在演奏中のスコアの背景動画.t停止する();
+				Global.tDisposeする<CMediaSession>( ref Global.Song.r現在演奏中のスコアの背景動画 );
+			}
 
 			base.Onリソースの解放();
 		}
@@ -107,6 +118,13 @@ namespace StrokeStyleT
 		{
 			if ( base.b活性化してない )
 				throw new Exception( "活性化していません。" );
+
+			// A song that could not be loaded is not played; its error is already in the log.
+			if ( this.bスコアがない )
+			{
+				this.b演奏終了済み = true;
+				return (int) E戻り値.完了;
+			}
 
 			// The timer must be updated first, so every judgement below uses this frame's time.
 			Global.SoundTimer.t更新();
@@ -162,15 +180,11 @@ namespace StrokeStyleT
 			this.Act演奏チップ.Act演奏判定文字列.On進行();
 			this.Act演奏チップ.Act演奏ビッグファイア.On進行();
 
-			#region [ BGMが鳴り終わり、最後のチップも過ぎたら演奏終了 ]
+			#region [ BGMが鳴っておらず、最後のチップも過ぎたら演奏終了 ]
 			//-----------------
-			CSound sdBGM = Global.Song.r現在演奏中のスコアのBGM;
-			if ( sdBGM.b再生中 )
-				this.bBGMが再生された = true;
-
 			// The last chip is passed once it is beyond PoorRange, so every drum chip has been hit
-			// or judged MISS by then.
-			if ( this.bBGMが再生された && !sdBGM.b再生中 &&
+			// or judged MISS by then. A song without BGM ends there too.
+			if ( !Global.Song.r現在演奏中のスコアのBGM.b再生中 &&
 				Global.SoundTimer.n現在時刻ms > score.listチップ[ score.listチップ.Count - 1 ].n描画時刻ms + Global.User.Config.PoorRange )
 			{
 				this.b演奏終了済み = true;
@@ -196,6 +210,9 @@ namespace StrokeStyleT
 			if ( base.b活性化してない )
 				throw new Exception( "活性化していません。" );
 
+			if ( this.bスコアがない )
+				return;
+
 			this.Act演奏チップ.t背景動画用の描画( hDevice, CAct演奏背景動画.E種別.サムネイル );
 			this.Act演奏チップ.t小節線用描画( hDevice );
 			this.Act演奏チップ.Act演奏パッド.On描画( hDevice );
@@ -212,7 +229,7 @@ namespace StrokeStyleT
 		#region [ private ]
 		//-----------------
 		private CSerializableDictionary<E演奏レーン, Key> dic入力割当;
-		private bool bBGMが再生された;
+		private bool bスコアがない => ( Global.Song.r現在演奏中の曲のスコア == null );
 
 		private bool b自動演奏のレーンである( E演奏レーン eレーン )
 		{
