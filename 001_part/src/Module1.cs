@@ -2442,7 +2442,7 @@ internal partial class Module1
 						// Retries with a much smaller request when the first allocation fails. If
 						// this one also throws, the outer catch swallows it, nothing is stored,
 						// and the encoded pointers stay as they were.
-						IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 8)));
+						IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 16)));
 						end = (delegate*<void>*)((nint)grown.ToPointer() - (nint)begin + (nint)end);
 						begin = (delegate*<void>*)grown.ToPointer();
 						*__pexit_list_size = *__pexit_list_size + 4;

@@ -63,7 +63,6 @@ namespace StrokeStyleT {
             if (base.b活性化してない)
                 return;
             Global.tDisposeする<CTexture>(ref this.txチップ);
-            Global.tDisposeする<CCounter>(this.ctチップアニメ);
             base.Onリソースの解放();
         }
         /// <summary>

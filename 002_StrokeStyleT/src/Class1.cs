@@ -47,6 +47,8 @@ namespace StrokeStyleT
 						// オーナーウィンドウを有効化して、オーナーウィンドウをアクティブにする
 						Global.tダイアログ表示の後処理();
 
+						FormChild.Dispose();
+
 						// ShowDialog blocks until the dialog closes, so the phase changes only
 						// after the owner window is restored; calling tリセット shows the dialog
 						// again.

@@ -40,6 +40,7 @@ namespace StrokeStyleT
 				string str曲ファイル名 = FDK.Utils.t指定した拡張子を持つファイルを検索し最初に見つけたファイルの絶対パスを返す ( Path.GetDirectoryName ( strスコアファイル名 ), Global.User.Config.SongFileExtensions );
 				if ( string.IsNullOrEmpty ( str曲ファイル名 ) )
 				{
+					Global.tDisposeする ( ref sc );
 					return null;
 				}
 

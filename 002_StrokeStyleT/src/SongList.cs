@@ -71,7 +71,7 @@ public List<SongNode> Songs=new List <SongNode> ();internal static SongList t読
 			try {
 				CXMLFile<SongList>.t保存する<SongList>( this, strFileName );
 			} catch ( Exception e ) {
-				MessageBox.Show( "ファイルの保存に失敗しました。[{0}]\n--------\n" + e.ToString(), Folder.tファイルパスをマクロ付きパスに変換する( strFileName ) );
+				MessageBox.Show( string.Format( "ファイルの保存に失敗しました。[{0}]\n--------\n", Folder.tファイルパスをマクロ付きパスに変換する( strFileName ) ) + e.ToString() );
 			}
 			
 			// read スコアファイル名
