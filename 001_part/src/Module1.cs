@@ -1684,13 +1684,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int CustomEVRPresenter_ValidateVideoArea(FDK.CustomEVRPresenter* e, _MFVideoArea* area, uint width, uint height)
 	{
-		// The fraction of each offset is at +0 and +4, its signed whole part at +2 and +6. The area
-		// size is at +8 and +12.
-		double offsetX = *(short*)((nint)area + 2);
-		if ((int)(float)(*(ushort*)area * 1.52587890625E-05 + offsetX) + *(int*)((nint)area + 8) <= (int)width)
+		// Each offset is read as CustomEVRPresenter_OffsetToFloat reads it. The area size is at +8
+		// and +12.
+		if ((int)CustomEVRPresenter_OffsetToFloat(e, &area->OffsetX) + *(int*)((nint)area + 8) <= (int)width)
 		{
-			double offsetY = *(short*)((nint)area + 6);
-			if ((int)(float)(*(ushort*)((nint)area + 4) * 1.52587890625E-05 + offsetY) + *(int*)((nint)area + 12) <= (int)height)
+			if ((int)CustomEVRPresenter_OffsetToFloat(e, &area->OffsetY) + *(int*)((nint)area + 12) <= (int)height)
 			{
 				return 0;
 			}
