@@ -7,13 +7,13 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal unsafe static _D3DDISPLAYMODE* ec = (_D3DDISPLAYMODE*)GCHandle.Alloc(new _D3DDISPLAYMODE[1], GCHandleType.Pinned).AddrOfPinnedObject();
+	internal unsafe static _D3DDISPLAYMODE* displayMode = (_D3DDISPLAYMODE*)GCHandle.Alloc(new _D3DDISPLAYMODE[1], GCHandleType.Pinned).AddrOfPinnedObject();
 
-	internal unsafe static IDirect3DDevice9Ex* ed;
+	internal unsafe static IDirect3DDevice9Ex* device;
 
-	internal unsafe static IDirect3DDeviceManager9* ee;
+	internal unsafe static IDirect3DDeviceManager9* deviceManager;
 
-	internal unsafe static IDirect3D9Ex* eg;
+	internal unsafe static IDirect3D9Ex* direct3D;
 
 	internal unsafe static void* eh;
 
@@ -21,43 +21,43 @@ internal partial class Module1
 
 	internal unsafe static void* ej;
 
-	internal unsafe static void nv(void* p0, void* p1, void* p2)
+	internal unsafe static void RefreshDevice(void* p0, void* p1, void* p2)
 	{
 	}
 
-	internal unsafe static void op(IDirect3DDevice9* pDevice, IDirect3DTexture9* pTexture, int n透明度0to255, bool b加算合成, float f拡大縮小倍率X, float f拡大縮小倍率Y, int x, int y, float depth, tagRECT* prc画像内の描画領域)
+	internal unsafe static void DrawTexture(IDirect3DDevice9* pDevice, IDirect3DTexture9* pTexture, int n透明度0to255, bool b加算合成, float f拡大縮小倍率X, float f拡大縮小倍率Y, int x, int y, float depth, tagRECT* prc画像内の描画領域)
 	{
 	}
 
-	internal unsafe static void mj(FDK.CMediaSessionNative* e)
+	internal unsafe static void MediaSession_Destruct(FDK.CMediaSessionNative* e)
 	{
 	}
 
-	internal unsafe static void xn(FDK.CustomEVRPresenter* e)
+	internal unsafe static void CustomEVRPresenter_Destruct(FDK.CustomEVRPresenter* e)
 	{
 	}
 
-	internal unsafe static void oz(FDK.MediaTypeBuilder* e)
+	internal unsafe static void MediaTypeBuilder_Destruct(FDK.MediaTypeBuilder* e)
 	{
 	}
 
 	/// <summary>
 	/// MF_E_ATTRIBUTENOTFOUND: the media type has no such attribute.
 	/// </summary>
-	internal unsafe static int ql(FDK.VideoTypeBuilder* e, uint* pNumerator, uint* pDenominator)
+	internal unsafe static int VideoTypeBuilder_GetRatio(FDK.VideoTypeBuilder* e, uint* pNumerator, uint* pDenominator)
 	{
 		return -1072875802;
 	}
 
-	internal unsafe static int ou(IMFMediaType* pType, _MFVideoArea* pArea)
+	internal unsafe static int MediaType_GetArea(IMFMediaType* pType, _MFVideoArea* pArea)
 	{
 		return -1072875802;
 	}
 
 	/// <summary>
-	/// E_NOINTERFACE, with *ppv set to null as QueryInterface does.
+	/// E_NOINTERFACE, with *ppv set to null.
 	/// </summary>
-	internal unsafe static int vy(void* e, _GUID* riid, void** ppv)
+	internal unsafe static int QueryInterface(void* e, _GUID* riid, void** ppv)
 	{
 		*ppv = null;
 		return -2147467262;
@@ -71,35 +71,35 @@ internal partial class Module1
 	/// There is never a frame to process: clears the sample flag at +252 and reports that more
 	/// input is needed, which ends CustomEVRPresenter_ProcessOutputLoop.
 	/// </summary>
-	internal unsafe static int yf(FDK.CustomEVRPresenter* e)
+	internal unsafe static int CustomEVRPresenter_ProcessOutput(FDK.CustomEVRPresenter* e)
 	{
 		*(int*)((nint)e + 252) = 0;
 		return -1072861838;
 	}
 
-	internal unsafe static void yd(FDK.CustomEVRPresenter* e)
+	internal unsafe static void CustomEVRPresenter_CheckEndOfStream(FDK.CustomEVRPresenter* e)
 	{
 	}
 
-	internal unsafe static int yk(FDK.CustomEVRPresenter* e)
-	{
-		return 0;
-	}
-
-	internal unsafe static void xy(FDK.CustomEVRPresenter* e)
-	{
-	}
-
-	internal unsafe static void aby(FDK.Cサンプルプール* e)
-	{
-	}
-
-	internal unsafe static int abc(FDK.Cスケジューラ* e, int p)
+	internal unsafe static int CustomEVRPresenter_StartFrameStep(FDK.CustomEVRPresenter* e)
 	{
 		return 0;
 	}
 
-	internal unsafe static uint abk(FDK.Cスケジューラ* e)
+	internal unsafe static void CustomEVRPresenter_Flush(FDK.CustomEVRPresenter* e)
+	{
+	}
+
+	internal unsafe static void SamplePool_Clear(FDK.Cサンプルプール* e)
+	{
+	}
+
+	internal unsafe static int Scheduler_Start(FDK.Cスケジューラ* e, int p)
+	{
+		return 0;
+	}
+
+	internal unsafe static uint Scheduler_RunThread(FDK.Cスケジューラ* e)
 	{
 		return 0;
 	}

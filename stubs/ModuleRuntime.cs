@@ -1,45 +1,45 @@
 // Stands in for the C++/CLI runtime's start-up pieces that Module1 calls: the module's load and
-// unload bookkeeping, its exit lists, its lock object and the types of namespace b. A small managed
-// replacement; there is no native start-up code to run.
+// unload bookkeeping, its exit lists, its lock object and the types of namespace
+// CrtImplementationDetails. A small managed replacement; there is no native start-up code to run.
 using System;
 using System.Runtime.InteropServices;
-using b;
+using CrtImplementationDetails;
 
 internal partial class Module1
 {
 	/// <summary>
 	/// Set once the process-wide start-up (the process exit list) has run.
 	/// </summary>
-	internal static bool le;
+	internal static bool isProcessInitialized;
 
 	/// <summary>
 	/// Set once this domain's start-up has finished.
 	/// </summary>
-	internal static bool lf;
+	internal static bool isStartupComplete;
 
 	/// <summary>
 	/// Set once native initializers have run; this replacement has none.
 	/// </summary>
-	internal static bool lg;
+	internal static bool isNativeInitialized;
 
 	/// <summary>
 	/// The number of initialized domains.
 	/// </summary>
-	internal static int lh;
+	internal static int initializedDomainCount;
 
 	/// <summary>
 	/// Set when native start-up ran from the module constructor, so the C runtime exit is due.
 	/// </summary>
-	internal static bool lp;
+	internal static bool isCExitDue;
 
 	/// <summary>
 	/// The process exit list: its size in entries, and its begin and end in EncodePointer form.
 	/// </summary>
-	internal static uint lt;
+	internal static uint __exit_list_size;
 
-	internal unsafe static delegate*<void>* lu;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
 
-	internal unsafe static delegate*<void>* lv;
+	internal unsafe static delegate*<void>* __onexitend_m;
 
 	internal static uint __native_dllmain_reason = uint.MaxValue;
 
@@ -48,7 +48,7 @@ internal partial class Module1
 	/// <summary>
 	/// The module has process-wide start-up: its exit list.
 	/// </summary>
-	internal static bool acp()
+	internal static bool HasProcessStartup()
 	{
 		return true;
 	}
@@ -56,7 +56,7 @@ internal partial class Module1
 	/// <summary>
 	/// The module has no native initializers.
 	/// </summary>
-	internal static bool acq()
+	internal static bool HasNativeInitializers()
 	{
 		return false;
 	}
@@ -64,45 +64,45 @@ internal partial class Module1
 	/// <summary>
 	/// Sets up the process exit list the first time a domain loads.
 	/// </summary>
-	internal static void act()
+	internal static void InitializeProcess()
 	{
 		if (ShouldInitialize())
 		{
 			_initatexit_m();
-			le = true;
+			isProcessInitialized = true;
 		}
 	}
 
 	/// <summary>
 	/// Loads the module into this domain, phase by phase; the message in e names the phase.
 	/// </summary>
-	internal unsafe static void adi(LanguageSupport* e)
+	internal unsafe static void LanguageSupport_InitializeDomain(LanguageSupport* e)
 	{
 		LanguageSupport_InitializeDefaultAppDomain(e);
-		GCRoot_SetTarget((ck*)e, "The C++ module failed to load during appdomain initialization.\n");
+		GCRoot_SetTarget((GCRoot*)e, "The C++ module failed to load during appdomain initialization.\n");
 		_initatexit_app_domain();
 		isDomainInitialized = 1;
 		LanguageSupport_InitializeUninitializer(e);
-		lf = true;
+		isStartupComplete = true;
 	}
 
 	/// <summary>
 	/// Runs when the last domain unloads: undoes the process-wide start-up if it ran.
 	/// </summary>
-	internal unsafe static void adl()
+	internal unsafe static void UninitializeProcess()
 	{
-		if (le || lg)
+		if (isProcessInitialized || isNativeInitialized)
 		{
 			NativeExitCallback(null);
 		}
 	}
 
-	internal unsafe static void adx(object value)
+	internal unsafe static void AllocLockHandle(object value)
 	{
 		lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
-	internal unsafe static object ady()
+	internal unsafe static object GetLockObject()
 	{
 		if (lockHandle == null)
 		{
@@ -111,7 +111,7 @@ internal partial class Module1
 		return GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
 	}
 
-	internal unsafe static void adz()
+	internal unsafe static void FreeLockHandle()
 	{
 		if (lockHandle != null)
 		{
@@ -122,7 +122,7 @@ internal partial class Module1
 
 	internal unsafe static void _exit_callback()
 	{
-		RunExitList(ref lu, ref lv, ref lt);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
 	}
 
 	internal unsafe static void _app_exit_callback()
@@ -155,7 +155,7 @@ internal partial class Module1
 	}
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	internal static class ThisModule
 	{
@@ -181,7 +181,7 @@ namespace b
 	/// <summary>
 	/// A GC root: the raw value of a GCHandle.
 	/// </summary>
-	internal unsafe struct ck
+	internal unsafe struct GCRoot
 	{
 		internal void* handle;
 	}
@@ -191,7 +191,7 @@ namespace b
 	/// </summary>
 	internal struct LanguageSupport
 	{
-		internal ck phase;
+		internal GCRoot phase;
 	}
 
 	internal class ModuleLoadException : Exception

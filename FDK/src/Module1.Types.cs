@@ -176,7 +176,7 @@ namespace FDK
 	/// A circular list of samples: the anchor node at +4 (its next, the head, at +8), the count at
 	/// +16.
 	/// </summary>
-	internal unsafe struct l
+	internal unsafe struct SampleList
 	{
 		internal void* reserved;
 		internal Node anchor;
@@ -194,7 +194,7 @@ namespace FDK
 			internal Node* node;
 		}
 
-		internal struct n { }
+		internal struct ClearFunction { }
 	}
 
 	/// <summary>

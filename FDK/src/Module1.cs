@@ -9,7 +9,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Security.Policy;
 using System.Threading;
-using b;
+using CrtImplementationDetails;
 
 internal partial class Module1
 {
@@ -998,12 +998,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// mj always runs. Bit 0 of flags decides whether the memory is also freed, and then the
-	/// returned pointer must not be used.
+	/// MediaSession_Destruct always runs. Bit 0 of flags decides whether the memory is also freed,
+	/// and then the returned pointer must not be used.
 	/// </summary>
 	internal unsafe static void* MediaSession_ScalarDelete(FDK.CMediaSessionNative* e, uint flags)
 	{
-		mj(e);
+		MediaSession_Destruct(e);
 		if ((flags & 1u) != 0)
 		{
 			delete(e);
@@ -1071,7 +1071,7 @@ internal partial class Module1
 
 	internal unsafe static void RefreshDevice()
 	{
-		nv(ej, ei, eh);
+		RefreshDevice(ej, ei, eh);
 	}
 
 	/// <summary>
@@ -1079,27 +1079,27 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static IDirect3DDevice9Ex* GetLockedDevice(void* hLockedDevice)
 	{
-		return ed;
+		return device;
 	}
 
 	internal unsafe static IDirect3DDeviceManager9* GetDeviceManager()
 	{
-		return ee;
+		return deviceManager;
 	}
 
 	internal unsafe static IDirect3D9Ex* GetDirect3D()
 	{
-		return eg;
+		return direct3D;
 	}
 
 	internal unsafe static IDirect3DDevice9Ex* GetDevice()
 	{
-		return ed;
+		return device;
 	}
 
 	internal unsafe static _D3DDISPLAYMODE* GetDisplayMode()
 	{
-		return ec;
+		return displayMode;
 	}
 
 	internal unsafe static D3DXMATRIX* AsMatrix(D3DXMATRIX* e)
@@ -1112,17 +1112,17 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void DrawTexture(IDirect3DDevice9* pDevice, IDirect3DTexture9* pTexture, int n透明度0to255, [MarshalAs(UnmanagedType.U1)] bool b加算合成, float f拡大縮小倍率X, float f拡大縮小倍率Y, int x, int y, tagRECT* prc画像内の描画領域)
 	{
-		op(pDevice, pTexture, n透明度0to255, b加算合成, f拡大縮小倍率X, f拡大縮小倍率Y, x, y, 1f, prc画像内の描画領域);
+		DrawTexture(pDevice, pTexture, n透明度0to255, b加算合成, f拡大縮小倍率X, f拡大縮小倍率Y, x, y, 1f, prc画像内の描画領域);
 	}
 
 	internal unsafe static void DrawTexture(IDirect3DDevice9* pDevice, IDirect3DTexture9* pTexture, int n透明度0to255, [MarshalAs(UnmanagedType.U1)] bool b加算合成, float f拡大縮小倍率X, float f拡大縮小倍率Y, Point pt, float depth, tagRECT* prc画像内の描画領域)
 	{
-		op(pDevice, pTexture, n透明度0to255, b加算合成, f拡大縮小倍率X, f拡大縮小倍率Y, pt.X, pt.Y, depth, prc画像内の描画領域);
+		DrawTexture(pDevice, pTexture, n透明度0to255, b加算合成, f拡大縮小倍率X, f拡大縮小倍率Y, pt.X, pt.Y, depth, prc画像内の描画領域);
 	}
 
 	internal unsafe static void DrawTexture(IDirect3DDevice9* pDevice, IDirect3DTexture9* pTexture, int n透明度0to255, [MarshalAs(UnmanagedType.U1)] bool b加算合成, float f拡大縮小倍率X, float f拡大縮小倍率Y, Point pt, tagRECT* prc画像内の描画領域)
 	{
-		op(pDevice, pTexture, n透明度0to255, b加算合成, f拡大縮小倍率X, f拡大縮小倍率Y, pt.X, pt.Y, 1f, prc画像内の描画領域);
+		DrawTexture(pDevice, pTexture, n透明度0to255, b加算合成, f拡大縮小倍率X, f拡大縮小倍率Y, pt.X, pt.Y, 1f, prc画像内の描画領域);
 	}
 
 	/// <summary>
@@ -1152,7 +1152,7 @@ internal partial class Module1
 
 	internal unsafe static void VideoTypeBuilder_Destruct(FDK.VideoTypeBuilder* e)
 	{
-		oz((FDK.MediaTypeBuilder*)e);
+		MediaTypeBuilder_Destruct((FDK.MediaTypeBuilder*)e);
 	}
 
 	/// <summary>
@@ -1164,7 +1164,7 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		return ql(e, (uint*)pRatio, (uint*)((nint)pRatio + 4));
+		return VideoTypeBuilder_GetRatio(e, (uint*)pRatio, (uint*)((nint)pRatio + 4));
 	}
 
 	internal unsafe static int VideoTypeBuilder_GetArea(FDK.VideoTypeBuilder* e, _MFVideoArea* pArea)
@@ -1173,17 +1173,17 @@ internal partial class Module1
 		{
 			return -2147467261;
 		}
-		return ou(*(IMFMediaType**)((nint)e + 8), pArea);
+		return MediaType_GetArea(*(IMFMediaType**)((nint)e + 8), pArea);
 	}
 
 	internal unsafe static void AudioTypeBuilder_Destruct(FDK.AudioTypeBuilder* e)
 	{
-		oz((FDK.MediaTypeBuilder*)e);
+		MediaTypeBuilder_Destruct((FDK.MediaTypeBuilder*)e);
 	}
 
 	internal unsafe static void MPEGVideoTypeBuilder_Destruct(FDK.MPEGVideoTypeBuilder* e)
 	{
-		oz((FDK.MediaTypeBuilder*)e);
+		MediaTypeBuilder_Destruct((FDK.MediaTypeBuilder*)e);
 	}
 
 	/// <summary>
@@ -1438,12 +1438,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// xn always runs. Bit 0 of flags decides whether the memory is also freed, and then the
-	/// returned pointer must not be used.
+	/// CustomEVRPresenter_Destruct always runs. Bit 0 of flags decides whether the memory is also
+	/// freed, and then the returned pointer must not be used.
 	/// </summary>
 	internal unsafe static void* CustomEVRPresenter_ScalarDelete(FDK.CustomEVRPresenter* e, uint flags)
 	{
-		xn(e);
+		CustomEVRPresenter_Destruct(e);
 		if ((flags & 1u) != 0)
 		{
 			delete(e);
@@ -1453,7 +1453,7 @@ internal partial class Module1
 
 	internal unsafe static int CustomEVRPresenter_GetInterface(FDK.CustomEVRPresenter* e, _GUID* riid, void** ppv)
 	{
-		return vy(null, riid, ppv);
+		return QueryInterface(null, riid, ppv);
 	}
 
 	internal unsafe static int CustomEVRPresenter_DefaultResult(FDK.CustomEVRPresenter* e)
@@ -1577,7 +1577,7 @@ internal partial class Module1
 
 	internal unsafe static int CustomEVRPresenter_StartScheduler(FDK.CustomEVRPresenter* e)
 	{
-		return abc((FDK.Cスケジューラ*)((nint)e + 88), *(int*)((nint)e + 292));
+		return Scheduler_Start((FDK.Cスケジューラ*)((nint)e + 88), *(int*)((nint)e + 292));
 	}
 
 	internal unsafe static int CustomEVRPresenter_StopScheduler(FDK.CustomEVRPresenter* e)
@@ -1588,20 +1588,21 @@ internal partial class Module1
 	internal unsafe static void CustomEVRPresenter_ProcessOutputLoop(FDK.CustomEVRPresenter* e)
 	{
 		int hr = 0;
-		// Loops until the flag at +252 is cleared or yf returns a nonzero HRESULT. hr keeps the
-		// last result.
+		// Loops until the flag at +252 is cleared or CustomEVRPresenter_ProcessOutput returns a
+		// nonzero HRESULT. hr keeps the last result.
 		while (*(int*)((nint)e + 252) != 0)
 		{
-			hr = yf(e);
+			hr = CustomEVRPresenter_ProcessOutput(e);
 			if (hr != 0)
 			{
 				break;
 			}
 		}
-		// yd runs after a clean exit and after this one failure code, and after no other error.
+		// CustomEVRPresenter_CheckEndOfStream runs after a clean exit and after this one failure
+		// code, and after no other error.
 		if (hr == 0 || hr == -1072861838)
 		{
-			yd(e);
+			CustomEVRPresenter_CheckEndOfStream(e);
 		}
 	}
 
@@ -1611,14 +1612,14 @@ internal partial class Module1
 	internal unsafe static void CustomEVRPresenter_ReleaseResources(FDK.CustomEVRPresenter* e)
 	{
 		*(int*)((nint)e + 248) = *(int*)((nint)e + 248) + 1;
-		xy(e);
-		aby((FDK.Cサンプルプール*)((nint)e + 192));
+		CustomEVRPresenter_Flush(e);
+		SamplePool_Clear((FDK.Cサンプルプール*)((nint)e + 192));
 		PresenterEngine_ReleaseResources(*(FDK.PresenterEngine**)((nint)e + 288));
 	}
 
 	/// <summary>
-	/// Steps accumulate in the count at +56 across calls. yk is started only when the state at +28
-	/// is 1.
+	/// Steps accumulate in the count at +56 across calls. CustomEVRPresenter_StartFrameStep is
+	/// started only when the state at +28 is 1.
 	/// </summary>
 	internal unsafe static int CustomEVRPresenter_PrepareFrameStep(FDK.CustomEVRPresenter* e, uint cSteps)
 	{
@@ -1627,7 +1628,7 @@ internal partial class Module1
 		*(int*)((nint)e + 32) = 1;
 		if (*(int*)((nint)e + 28) == 1)
 		{
-			result = yk(e);
+			result = CustomEVRPresenter_StartFrameStep(e);
 		}
 		return result;
 	}
@@ -1701,7 +1702,7 @@ internal partial class Module1
 	/// null pBefore and another when the 12-byte node cannot be allocated; the list is unchanged in
 	/// both cases.
 	/// </summary>
-	internal unsafe static int List_InsertAfter(FDK.l* e, IMFSample* item, FDK.l.Node* pBefore)
+	internal unsafe static int List_InsertAfter(FDK.SampleList* e, IMFSample* item, FDK.SampleList.Node* pBefore)
 	{
 		if (pBefore == null)
 		{
@@ -1709,26 +1710,26 @@ internal partial class Module1
 		}
 		// Node layout is previous at +0, next at +4, sample at +8. The sample pointer is stored as
 		// given, with no AddRef here.
-		FDK.l.Node* node = (FDK.l.Node*)@new(12u);
+		FDK.SampleList.Node* node = (FDK.SampleList.Node*)@new(12u);
 		if (node == null)
 		{
 			return -2147024882;
 		}
-		*(FDK.l.Node**)node = null;
-		*(FDK.l.Node**)((nint)node + 4) = null;
+		*(FDK.SampleList.Node**)node = null;
+		*(FDK.SampleList.Node**)((nint)node + 4) = null;
 		*(IMFSample**)((nint)node + 8) = item;
 		// The four writes keep pBefore, node and the old next in one closed ring. Passing the
 		// anchor as pBefore inserts at the front.
-		FDK.l.Node* next = *(FDK.l.Node**)((nint)pBefore + 4);
-		*(FDK.l.Node**)((nint)pBefore + 4) = node;
-		*(FDK.l.Node**)next = node;
-		*(FDK.l.Node**)node = pBefore;
-		*(FDK.l.Node**)((nint)node + 4) = next;
+		FDK.SampleList.Node* next = *(FDK.SampleList.Node**)((nint)pBefore + 4);
+		*(FDK.SampleList.Node**)((nint)pBefore + 4) = node;
+		*(FDK.SampleList.Node**)next = node;
+		*(FDK.SampleList.Node**)node = pBefore;
+		*(FDK.SampleList.Node**)((nint)node + 4) = next;
 		*(int*)((nint)e + 16) = *(int*)((nint)e + 16) + 1;
 		return 0;
 	}
 
-	internal unsafe static int List_GetItem(FDK.l* e, FDK.l.Node* pNode, IMFSample** ppItem)
+	internal unsafe static int List_GetItem(FDK.SampleList* e, FDK.SampleList.Node* pNode, IMFSample** ppItem)
 	{
 		if (pNode != null && ppItem != null)
 		{
@@ -1739,7 +1740,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool List_IsEmpty(FDK.l* e)
+	internal unsafe static bool List_IsEmpty(FDK.SampleList* e)
 	{
 		return (*(int*)((nint)e + 16) == 0) ? true : false;
 	}
@@ -1748,18 +1749,18 @@ internal partial class Module1
 	/// An empty list yields a null position, equal to List_EndPosition, so a walk from front to end
 	/// takes no steps.
 	/// </summary>
-	internal unsafe static FDK.l.POSITION* List_FrontPosition(FDK.l* e, FDK.l.POSITION* position)
+	internal unsafe static FDK.SampleList.POSITION* List_FrontPosition(FDK.SampleList* e, FDK.SampleList.POSITION* position)
 	{
 		if (*(int*)((nint)e + 16) == 0)
 		{
 			*(int*)position = 0;
 			return position;
 		}
-		*(FDK.l.Node**)position = *(FDK.l.Node**)((nint)e + 8);
+		*(FDK.SampleList.Node**)position = *(FDK.SampleList.Node**)((nint)e + 8);
 		return position;
 	}
 
-	internal unsafe static FDK.l.POSITION* List_EndPosition(FDK.l* e, FDK.l.POSITION* position)
+	internal unsafe static FDK.SampleList.POSITION* List_EndPosition(FDK.SampleList* e, FDK.SampleList.POSITION* position)
 	{
 		*(int*)position = 0;
 		return position;
@@ -1771,29 +1772,29 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool Position_NotEqual(FDK.l.POSITION* e, FDK.l.POSITION* p)
+	internal unsafe static bool Position_NotEqual(FDK.SampleList.POSITION* e, FDK.SampleList.POSITION* p)
 	{
 		return *(int*)e != *(int*)p;
 	}
 
-	internal unsafe static FDK.l.Node* List_FrontNode(FDK.l* e)
+	internal unsafe static FDK.SampleList.Node* List_FrontNode(FDK.SampleList* e)
 	{
-		return *(FDK.l.Node**)((nint)e + 8);
+		return *(FDK.SampleList.Node**)((nint)e + 8);
 	}
 
-	internal unsafe static uint List_GetCount(FDK.l* e)
+	internal unsafe static uint List_GetCount(FDK.SampleList* e)
 	{
 		return (uint)(*(int*)((nint)e + 16));
 	}
 
-	internal unsafe static FDK.l.Node* Node_Construct(FDK.l.Node* e)
+	internal unsafe static FDK.SampleList.Node* Node_Construct(FDK.SampleList.Node* e)
 	{
 		*(int*)e = 0;
 		*(int*)((nint)e + 4) = 0;
 		return e;
 	}
 
-	internal unsafe static FDK.l.Node* Node_Construct(FDK.l.Node* e, IMFSample* item)
+	internal unsafe static FDK.SampleList.Node* Node_Construct(FDK.SampleList.Node* e, IMFSample* item)
 	{
 		*(int*)e = 0;
 		*(int*)((nint)e + 4) = 0;
@@ -1801,15 +1802,15 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static FDK.l.POSITION* Position_Construct(FDK.l.POSITION* e)
+	internal unsafe static FDK.SampleList.POSITION* Position_Construct(FDK.SampleList.POSITION* e)
 	{
 		*(int*)e = 0;
 		return e;
 	}
 
-	internal unsafe static FDK.l.POSITION* Position_Construct(FDK.l.POSITION* e, FDK.l.Node* p)
+	internal unsafe static FDK.SampleList.POSITION* Position_Construct(FDK.SampleList.POSITION* e, FDK.SampleList.Node* p)
 	{
-		*(FDK.l.Node**)e = p;
+		*(FDK.SampleList.Node**)e = p;
 		return e;
 	}
 
@@ -1817,30 +1818,30 @@ internal partial class Module1
 	/// Frees every node from the head up to the anchor, then points the anchor back at itself and
 	/// sets the count to zero, leaving a valid empty list.
 	/// </summary>
-	internal unsafe static void List_Clear(FDK.l* e, FDK.l.n* clear_fn)
+	internal unsafe static void List_Clear(FDK.SampleList* e, FDK.SampleList.ClearFunction* clear_fn)
 	{
 		// The anchor is a sentinel node embedded at +4. Its next field, at +8, is the list head,
 		// and the count lives at +16.
-		FDK.l.Node* anchor = (FDK.l.Node*)((nint)e + 4);
-		FDK.l.Node* node = *(FDK.l.Node**)((nint)e + 8);
+		FDK.SampleList.Node* anchor = (FDK.SampleList.Node*)((nint)e + 4);
+		FDK.SampleList.Node* node = *(FDK.SampleList.Node**)((nint)e + 8);
 		if (node != anchor)
 		{
-			FDK.l.Node* next;
+			FDK.SampleList.Node* next;
 			do
 			{
 				// next is read before delete because the node's memory is gone afterwards.
-				next = *(FDK.l.Node**)((nint)node + 4);
+				next = *(FDK.SampleList.Node**)((nint)node + 4);
 				delete(node);
 				node = next;
 			}
 			while (next != anchor);
 		}
-		*(FDK.l.Node**)((nint)e + 8) = anchor;
-		*(FDK.l.Node**)anchor = anchor;
+		*(FDK.SampleList.Node**)((nint)e + 8) = anchor;
+		*(FDK.SampleList.Node**)anchor = anchor;
 		*(int*)((nint)e + 16) = 0;
 	}
 
-	internal unsafe static void NoOpClear(FDK.l.n* e, IMFSample** t)
+	internal unsafe static void NoOpClear(FDK.SampleList.ClearFunction* e, IMFSample** t)
 	{
 	}
 
@@ -1914,7 +1915,7 @@ internal partial class Module1
 		{
 			return uint.MaxValue;
 		}
-		return abk((FDK.Cスケジューラ*)lpParameter);
+		return Scheduler_RunThread((FDK.Cスケジューラ*)lpParameter);
 	}
 
 	/// <summary>
@@ -2025,20 +2026,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Initializes when acp holds and le is not yet set, or when acq holds, lg is clear and native
-	/// startup is still in its default state.
+	/// Initializes when HasProcessStartup holds and isProcessInitialized is not yet set, or when
+	/// HasNativeInitializers holds, isNativeInitialized is clear and native startup is still in its
+	/// default state.
 	/// </summary>
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldInitialize()
 	{
-		return (acp() && !le) || (acq() && !lg && __native_startup_state == default(__enative_startup_state));
+		return (HasProcessStartup() && !isProcessInitialized) || (HasNativeInitializers() && !isNativeInitialized && __native_startup_state == default(__enative_startup_state));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool GetStartupFlag()
 	{
-		return lf;
+		return isStartupComplete;
 	}
 
 	internal static void ResetDomainInitialized()
@@ -2077,13 +2079,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The message is set before act runs, so a failure there is reported with this phase.
+	/// The message is set before InitializeProcess runs, so a failure there is reported with this
+	/// phase.
 	/// </summary>
 	[SecurityCritical]
 	internal unsafe static void LanguageSupport_InitializeDefaultAppDomain(LanguageSupport* e)
 	{
-		GCRoot_SetTarget((ck*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		act();
+		GCRoot_SetTarget((GCRoot*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		InitializeProcess();
 	}
 
 	/// <summary>
@@ -2093,7 +2096,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void LanguageSupport_InitializeUninitializer(LanguageSupport* e)
 	{
-		GCRoot_SetTarget((ck*)e, "The C++ module failed to load during registration for the unload events.\n");
+		GCRoot_SetTarget((GCRoot*)e, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(DomainUnload));
 	}
 
@@ -2104,21 +2107,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Runs the native exit list. Only when lp is set does it also run the C runtime exit and reset
-	/// the startup state, so a later load starts from the beginning.
+	/// Runs the native exit list. Only when isCExitDue is set does it also run the C runtime exit
+	/// and reset the startup state, so a later load starts from the beginning.
 	/// </summary>
 	[SecurityCritical]
 	internal unsafe static int NativeExitCallback(void* cookie)
 	{
 		_exit_callback();
-		le = false;
-		if (lp)
+		isProcessInitialized = false;
+		if (isCExitDue)
 		{
 			_cexit();
 			__native_startup_state = default(__enative_startup_state);
-			lp = false;
+			isCExitDue = false;
 		}
-		lg = false;
+		isNativeInitialized = false;
 		return 0;
 	}
 
@@ -2131,20 +2134,21 @@ internal partial class Module1
 		// twice. Nothing happens if the domain never finished initializing.
 		if (isDomainInitialized != 0 && Interlocked.Exchange(ref isDomainUnloading, 1) == 0)
 		{
-			// lh counts initialized domains, and only the last one to unload runs adl.
-			bool lastDomain = Interlocked.Decrement(ref lh) == 0;
+			// initializedDomainCount counts initialized domains, and only the last one to unload
+			// runs UninitializeProcess.
+			bool lastDomain = Interlocked.Decrement(ref initializedDomainCount) == 0;
 			// The per-domain exit list runs before process-wide cleanup.
 			AppDomainExitCallback();
 			if (lastDomain)
 			{
-				adl();
+				UninitializeProcess();
 			}
 		}
 	}
 
 	/// <summary>
-	/// Undoes one count in lh. If cleanup throws, the new exception is wrapped with the original
-	/// one kept as the inner exception.
+	/// Undoes one count in initializedDomainCount. If cleanup throws, the new exception is wrapped
+	/// with the original one kept as the inner exception.
 	/// </summary>
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -2153,10 +2157,10 @@ internal partial class Module1
 	{
 		try
 		{
-			if (Interlocked.Decrement(ref lh) == 0)
+			if (Interlocked.Decrement(ref initializedDomainCount) == 0)
 			{
 				AppDomainExitCallback();
-				adl();
+				UninitializeProcess();
 			}
 			else
 			{
@@ -2176,14 +2180,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static LanguageSupport* LanguageSupport_Construct(LanguageSupport* e)
 	{
-		GCRoot_Construct((ck*)e);
+		GCRoot_Construct((GCRoot*)e);
 		return e;
 	}
 
 	[SecurityCritical]
 	internal unsafe static void LanguageSupport_Destruct(LanguageSupport* e)
 	{
-		GCRoot_Destruct((ck*)e);
+		GCRoot_Destruct((GCRoot*)e);
 	}
 
 	/// <summary>
@@ -2199,7 +2203,7 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			GCRoot_SetTarget((ck*)e, "The C++ module failed to load.\n");
+			GCRoot_SetTarget((GCRoot*)e, "The C++ module failed to load.\n");
 			// The increment sits in the finally block of a constrained region, so a thread abort
 			// cannot split it from the incremented flag.
 			RuntimeHelpers.PrepareConstrainedRegions();
@@ -2208,19 +2212,20 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref lh);
+				Interlocked.Increment(ref initializedDomainCount);
 				incremented = true;
 			}
-			adi(e);
+			LanguageSupport_InitializeDomain(e);
 		}
 		catch (Exception innerException)
 		{
-			// The count is undone only when it was actually raised, which keeps lh balanced.
+			// The count is undone only when it was actually raised, which keeps
+			// initializedDomainCount balanced.
 			if (incremented)
 			{
 				LanguageSupport_Cleanup(e, innerException);
 			}
-			ThrowModuleLoadException(GCRoot_GetTarget((ck*)e), innerException);
+			ThrowModuleLoadException(GCRoot_GetTarget((GCRoot*)e), innerException);
 		}
 		catch
 		{
@@ -2228,7 +2233,7 @@ internal partial class Module1
 			{
 				LanguageSupport_Cleanup(e, null);
 			}
-			ThrowModuleLoadException(GCRoot_GetTarget((ck*)e), null);
+			ThrowModuleLoadException(GCRoot_GetTarget((GCRoot*)e), null);
 		}
 	}
 
@@ -2238,7 +2243,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static ck* GCRoot_Construct(ck* e)
+	internal unsafe static GCRoot* GCRoot_Construct(GCRoot* e)
 	{
 		IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
 		*(void**)e = handlePtr.ToPointer();
@@ -2247,7 +2252,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void GCRoot_Destruct(ck* e)
+	internal unsafe static void GCRoot_Destruct(GCRoot* e)
 	{
 		IntPtr handlePtr = new IntPtr(*(void**)e);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -2257,7 +2262,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static ck* GCRoot_SetTarget(ck* e, string t)
+	internal unsafe static GCRoot* GCRoot_SetTarget(GCRoot* e, string t)
 	{
 		IntPtr handlePtr = new IntPtr(*(void**)e);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -2266,7 +2271,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GCRoot_GetTarget(ck* e)
+	internal unsafe static string GCRoot_GetTarget(GCRoot* e)
 	{
 		IntPtr handlePtr = new IntPtr(*(void**)e);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -2293,7 +2298,7 @@ internal partial class Module1
 	internal unsafe static void SetLockObject(object value)
 	{
 		lockHandle = null;
-		adx(value);
+		AllocLockHandle(value);
 	}
 
 	[DebuggerStepThrough]
@@ -2301,7 +2306,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return ady() != null;
+		return GetLockObject() != null;
 	}
 
 	/// <summary>
@@ -2324,11 +2329,11 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void ReleaseLockRef()
 	{
-		// adz runs when the count falls to zero.
+		// FreeLockHandle runs when the count falls to zero.
 		lockRefCount--;
 		if (lockRefCount == 0)
 		{
-			adz();
+			FreeLockHandle();
 		}
 	}
 
@@ -2336,14 +2341,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(ady());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(ady());
+		Monitor.Exit(GetLockObject());
 	}
 
 	/// <summary>
@@ -2479,9 +2484,9 @@ internal partial class Module1
 			IntPtr block = Marshal.AllocHGlobal(128);
 			// Equal begin and end mean an empty list. Both are stored encoded to match what
 			// _atexit_helper decodes.
-			lu = (delegate*<void>*)EncodePointer(block.ToPointer());
-			lv = lu;
-			lt = 32u;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(block.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -2507,7 +2512,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(global::b.ThisModule).Module.ModuleHandle;
+		return typeof(global::CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>
