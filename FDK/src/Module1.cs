@@ -992,8 +992,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int MediaSession_GetParameters(FDK.CMediaSessionNative* e, uint* pdwFlags, uint* pdwQueue)
 	{
-		*(int*)pdwFlags = 1;
-		*(int*)pdwQueue = 1;
+		*pdwFlags = 1;
+		*pdwQueue = 1;
 		return 0;
 	}
 
@@ -1527,18 +1527,14 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int CustomEVRPresenter_IsActive(FDK.CustomEVRPresenter* e)
 	{
-		int result;
 		switch (*(int*)((nint)e + 28))
 		{
 		default:
-			result = 0;
-			break;
+			return 0;
 		case 1:
 		case 3:
-			result = 1;
-			break;
+			return 1;
 		}
-		return result;
 	}
 
 	/// <summary>
@@ -1547,8 +1543,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int CustomEVRPresenter_IsScrubbing(FDK.CustomEVRPresenter* e)
 	{
-		int isZeroRate = ((*(float*)((nint)e + 284) == 0f) ? 1 : 0);
-		return isZeroRate;
+		return (*(float*)((nint)e + 284) == 0f) ? 1 : 0;
 	}
 
 	/// <summary>
@@ -1565,14 +1560,13 @@ internal partial class Module1
 	{
 		// The flag at +252 is set before the check at +304, so it stays set even when the failure
 		// code is returned.
-		int result = 0;
 		*(int*)((nint)e + 252) = 1;
 		if (*(int*)((nint)e + 304) == 0)
 		{
 			return -1072861856;
 		}
 		CustomEVRPresenter_ProcessOutputLoop(e);
-		return result;
+		return 0;
 	}
 
 	internal unsafe static int CustomEVRPresenter_StartScheduler(FDK.CustomEVRPresenter* e)
@@ -1742,7 +1736,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool List_IsEmpty(FDK.SampleList* e)
 	{
-		return (*(int*)((nint)e + 16) == 0) ? true : false;
+		return *(int*)((nint)e + 16) == 0;
 	}
 
 	/// <summary>
@@ -1847,8 +1841,7 @@ internal partial class Module1
 
 	internal static float fabsf(float _X)
 	{
-		double absolute = Math.Abs(_X);
-		return (float)absolute;
+		return Math.Abs(_X);
 	}
 
 	/// <summary>
@@ -1964,13 +1957,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInProcessAttach()
 	{
-		return (__native_dllmain_reason == 1) ? true : false;
+		return __native_dllmain_reason == 1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInProcessDetach()
 	{
-		return (__native_dllmain_reason == 0) ? true : false;
+		return __native_dllmain_reason == 0;
 	}
 
 	/// <summary>
@@ -2014,8 +2007,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static Guid ToManagedGuid(_GUID* guid)
 	{
-		Guid result = new Guid(*(int*)guid, *(short*)((nint)guid + 4), *(short*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
-		return result;
+		return new Guid(*(int*)guid, *(short*)((nint)guid + 4), *(short*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
 	}
 
 	[SecuritySafeCritical]
