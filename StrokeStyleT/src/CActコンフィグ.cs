@@ -21,9 +21,9 @@ namespace StrokeStyleT
 			EフェーズID eph = this.eフェーズID.Get();
 
 			if( eph == EフェーズID.完了 )
-				return 1;
+				return (int) E戻り値.完了;
 
-			return 0;
+			return (int) E戻り値.継続;
 		}
 
 		public override void On描画前()
