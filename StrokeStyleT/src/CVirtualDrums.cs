@@ -131,9 +131,9 @@ namespace StrokeStyleT
                 const int nBASEVOL = 100;   // 基底音量とする。
 
                 // Example: n音量 4 gives ratio 1.0 and volume 100; n音量 2 gives 50.
-                double db音量 = ( (double)n音量 * 0.25 );		// ドラム音の再生音量を比率にして...
+                double db音量 = ( n音量 * 0.25 );		// ドラム音の再生音量を比率にして...
 
-                sd.n音量 = (int)( (double)nBASEVOL * db音量 );	// nBASEVOL x 比率を最終的な音量とする。
+                sd.n音量 = (int)( nBASEVOL * db音量 );	// nBASEVOL x 比率を最終的な音量とする。
             }
             
 
