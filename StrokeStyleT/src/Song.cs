@@ -89,12 +89,9 @@ namespace StrokeStyleT
 
                     if (SL != null)
                     {
-                        int counter = 0;
-
                         foreach ( var SN in SL.Songs )
                         {
                             list曲リスト.Add(SN);
-                            counter++;
                         }
                     }
                 }
