@@ -14,11 +14,13 @@ namespace StrokeStyleT
 	public class SongList : ISerializableXML
 	{
 		
+		public List<SongNode> Songs = new List<SongNode>();
+
 /// <summary>
 /// Load never returns null: a missing or unreadable file yields an empty list, so callers can
 /// iterate Songs directly.
 /// </summary>
-public List<SongNode> Songs=new List <SongNode> ();internal static SongList t読み込む ( string strFileName )
+		internal static SongList t読み込む ( string strFileName )
 		{
 			SongList SL = null;
 
