@@ -111,8 +111,7 @@ namespace StrokeStyleT
 					
 				case EフェーズID.ログイン:
 					#region [ ユーザーログイン ]
-					// A return of 1 means the login activity finished, by either selection or
-					// cancel.
+					// E戻り値.完了 means the login activity finished, by either selection or cancel.
 					if ( this.Actログインユーザ選択.On進行() == (int) E戻り値.完了 )
 					{
 						// ログインモジュールのキャンセルと選択時の処理はまったく同じものでよいので、ここで処理を分岐させることはしない。
